@@ -100,6 +100,7 @@ namespace GardaLia
                         fsw.Changed += new FileSystemEventHandler(_fsw_Changed);
                         fsw.EnableRaisingEvents = true;
                         fsw.IncludeSubdirectories = false;
+                        _watchers.Add(fsw);
                         WriteToLog("Watching: " + finalFolder);
                     }
                     else
@@ -308,9 +309,8 @@ namespace GardaLia
                     {
                         if (drarolorType.StartsWith("CANADA"))
                         {
-                            using (GardaLia.DocumentServices.DocumentServicesClient Client = new DocumentServicesClient())
+                            using (GardaLia.DocumentServices.DocumentServicesClient Client = new DocumentServicesClient("Canada"))
                             {
-                                Client.Endpoint.Address = new EndpointAddress("https://canada.docservice.example/GardaLia/DocumentServices.svc");
                                 Client.SaveDocument(Guid.Parse(Path.GetFileNameWithoutExtension(file.Remove(0, file.Replace(drarolorType, "").LastIndexOf("_") + 1).Substring(0, 36))), drarolorType, File.ReadAllBytes(tempfile));
                                 Client.Close();
                             }
@@ -318,9 +318,8 @@ namespace GardaLia
                         else
                         {
                             #region NationalWideSave
-                            using (GardaLia.DocumentServices.DocumentServicesClient Client = new DocumentServicesClient())
+                            using (GardaLia.DocumentServices.DocumentServicesClient Client = new DocumentServicesClient("National"))
                             {
-                                Client.Endpoint.Address = new EndpointAddress("https://national.docservice.example/GardaLia/DocumentServices.svc");
                                 Client.SaveDocument(Guid.Parse(Path.GetFileNameWithoutExtension(file.Remove(0, file.Replace(drarolorType, "").LastIndexOf("_") + 1).Substring(0, 36))), drarolorType, File.ReadAllBytes(tempfile));
                                 Client.Close();
                             }
