@@ -11,7 +11,8 @@ using NUnit.Framework;
 namespace GardaLia.Tests
 {
     /// <summary>
-    /// Runs the stand-in document service for the whole run, and checks files every second.
+    /// Runs the stand-in document service for the whole run and checks files every second; like Program,
+    /// keeps the Windows Forms SynchronizationContext off the UI thread.
     /// </summary>
     [SetUpFixture]
     public class Run
@@ -22,6 +23,7 @@ namespace GardaLia.Tests
         [SetUp]
         public static void OpenServices()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Constants.FileTimerCheckInSeconds = 1;
             string standIn = Path.Combine(Path.GetDirectoryName(typeof(Run).Assembly.Location), "../../../../stubs/DocumentServices/bin/Debug/DocumentServices.exe");
             _documentServices = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\"", standIn, Store)) { UseShellExecute = false, RedirectStandardOutput = true });
