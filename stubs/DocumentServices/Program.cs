@@ -49,27 +49,22 @@ namespace GardaLia.DocumentServices
         }
 
         /// <summary>
-        /// Opens a service at each client endpoint of the configuration, storing under folder.
+        /// Opens a service at each client endpoint of the configuration, storing under the folder given.
         /// </summary>
-        public static List<ServiceHost> Open(string folder)
+        static void Main(string[] args)
         {
             List<ServiceHost> hosts = new List<ServiceHost>();
             ClientSection client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
             foreach (ChannelEndpointElement endpoint in client.Endpoints)
             {
-                ServiceHost host = new ServiceHost(new DocumentService(Path.Combine(folder, endpoint.Name)));
+                ServiceHost host = new ServiceHost(new DocumentService(Path.Combine(args[0], endpoint.Name)));
                 host.AddServiceEndpoint(typeof(IDocumentServices), new BasicHttpBinding(endpoint.BindingConfiguration), endpoint.Address);
                 host.Open();
                 Console.WriteLine("Serving {0} at {1}", endpoint.Name, endpoint.Address);
                 hosts.Add(host);
             }
-            return hosts;
-        }
-
-        static void Main(string[] args)
-        {
-            Open(args[0]);
             Thread.Sleep(Timeout.Infinite);
+            GC.KeepAlive(hosts);
         }
     }
 }
