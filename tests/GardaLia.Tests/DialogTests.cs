@@ -87,7 +87,7 @@ namespace GardaLia.Tests
                 string[] saved = Settings.Instance().CustomMonitoringDirectories;
                 CollectionAssert.Contains(saved, folder);
                 CollectionAssert.Contains(Settings.Instance().FoldersToMonitor, folder);
-                Assert.IsTrue(PumpUntil(() => Field<System.Collections.Generic.Dictionary<string, string>>(Main, "fileUpdates").ContainsKey(file), 10));
+                Assert.IsTrue(PumpUntil(() => Seen(file), 10));
 
                 AnswerDirectories(lines => new[] { "elsewhere" }, DialogResult.Cancel);
                 CollectionAssert.AreEqual(saved, Settings.Instance().CustomMonitoringDirectories);

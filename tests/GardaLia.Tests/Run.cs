@@ -101,13 +101,21 @@ namespace GardaLia.Tests
         }
 
         /// <summary>
+        /// Whether frmMain's check has recorded the file.
+        /// </summary>
+        protected bool Seen(string file)
+        {
+            return Field<Dictionary<string, string>>(Main, "fileUpdates").ContainsKey(file);
+        }
+
+        /// <summary>
         /// Writes a document in the temporary directory, waits until frmMain has seen it, then changes it.
         /// </summary>
         protected string SeenThenChanged(string name, string text)
         {
             string file = Path.Combine(Constants.TemporaryDirectory, name);
             File.WriteAllText(file, "first");
-            Assert.IsTrue(PumpUntil(() => Field<Dictionary<string, string>>(Main, "fileUpdates").ContainsKey(file), 10));
+            Assert.IsTrue(PumpUntil(() => Seen(file), 10));
             File.WriteAllText(file, text);
             File.SetLastWriteTimeUtc(file, DateTime.UtcNow.AddSeconds(5));
             return file;
