@@ -186,20 +186,25 @@ namespace GardaLia
             CheckForFileChanges();
         }
 
-        private bool checkingForChanges;
+        private volatile bool checkingForChanges;
         private void CheckForFileChanges()
         {
-            if (checkingForChanges) return;
-            
-            checkingForChanges = true;
+            //The timer (UI thread) and the watchers (pool threads) both check: only one at a time
+            lock (fileUpdates)
+            {
+                if (checkingForChanges) return;
+
+                checkingForChanges = true;
+            }
 
             //Go Through each Folder being monitored and see which file has a timestamp change.
             //Compare and if changed, try to save it...
             foreach (string folder in Settings.Instance().FoldersToMonitor)
             {
-                if (Directory.Exists(folder))
+                string finalFolder = folder.Replace("%APPDATA%", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).Replace("%LOCALAPPDATA%", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
+                if (Directory.Exists(finalFolder))
                 {
-                    DirectoryInfo di = new DirectoryInfo(folder);
+                    DirectoryInfo di = new DirectoryInfo(finalFolder);
 
                     //Get All visible files with an extension, skipping temporary copies...
                     var files = di.GetFiles().Where(
@@ -240,7 +245,7 @@ namespace GardaLia
             //Do a simple check to see if this is a valid file first - and bypass processing if invalid
             string savefilename = Path.GetFileName(file);
             int firstIndexof_ = savefilename.IndexOf("_");
-            int firstIndexofPeriod = savefilename.IndexOf(".");
+            int firstIndexofPeriod = savefilename.IndexOf(".", firstIndexof_ + 1);
 
             Guid documentID = Guid.Empty;
             if (firstIndexof_ == -1 || firstIndexofPeriod == -1 || firstIndexofPeriod <= firstIndexof_ || !Guid.TryParse(savefilename.Substring(firstIndexof_ + 1, firstIndexofPeriod - firstIndexof_ - 1), out documentID))
@@ -288,6 +293,7 @@ namespace GardaLia
                 if (savefilename.IndexOf(".", indexPeriodAfterType) == -1)
                 {
                     indextTypeEnd = savefilename.IndexOf(" ", indexPeriodAfterType);
+                    if (indextTypeEnd == -1) indextTypeEnd = savefilename.Length;
                 }
                 else if (savefilename.IndexOf(" ", indexPeriodAfterType) == -1)
                 {
@@ -311,7 +317,7 @@ namespace GardaLia
                         {
                             using (GardaLia.DocumentServices.DocumentServicesClient Client = new DocumentServicesClient("Canada"))
                             {
-                                Client.SaveDocument(Guid.Parse(Path.GetFileNameWithoutExtension(file.Remove(0, file.Replace(drarolorType, "").LastIndexOf("_") + 1).Substring(0, 36))), drarolorType, File.ReadAllBytes(tempfile));
+                                Client.SaveDocument(documentID, drarolorType, File.ReadAllBytes(tempfile));
                                 Client.Close();
                             }
                         }
@@ -320,7 +326,7 @@ namespace GardaLia
                             #region NationalWideSave
                             using (GardaLia.DocumentServices.DocumentServicesClient Client = new DocumentServicesClient("National"))
                             {
-                                Client.SaveDocument(Guid.Parse(Path.GetFileNameWithoutExtension(file.Remove(0, file.Replace(drarolorType, "").LastIndexOf("_") + 1).Substring(0, 36))), drarolorType, File.ReadAllBytes(tempfile));
+                                Client.SaveDocument(documentID, drarolorType, File.ReadAllBytes(tempfile));
                                 Client.Close();
                             }
                             #endregion
@@ -446,8 +452,10 @@ namespace GardaLia
 
         private void monitoringDirectoriesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmMonitoringDirectories monitoring = new frmMonitoringDirectories();
-            monitoring.ShowDialog();
+            using (frmMonitoringDirectories monitoring = new frmMonitoringDirectories())
+            {
+                monitoring.ShowDialog();
+            }
         }
         #endregion
     }

@@ -78,16 +78,19 @@ namespace GardaLia.Tests
             string[] before = Settings.Instance().CustomMonitoringDirectories;
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Documents");
             string file = Path.Combine(folder, "Report_" + Guid.NewGuid() + ".CANADA.docx");
+            string placed = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Placed", "Report_" + Guid.NewGuid() + ".CANADA.docx");
             Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(Path.GetDirectoryName(placed));
             File.WriteAllText(file, "watched");
+            File.WriteAllText(placed, "watched");
             Start();
             try
             {
-                AnswerDirectories(lines => lines.Concat(new[] { folder }).ToArray(), DialogResult.OK);
+                AnswerDirectories(lines => lines.Concat(new[] { folder, "%LOCALAPPDATA%/Placed" }).ToArray(), DialogResult.OK);
                 string[] saved = Settings.Instance().CustomMonitoringDirectories;
                 CollectionAssert.Contains(saved, folder);
                 CollectionAssert.Contains(Settings.Instance().FoldersToMonitor, folder);
-                Assert.IsTrue(PumpUntil(() => Seen(file), 10));
+                Assert.IsTrue(PumpUntil(() => Seen(file) && Seen(placed), 10));
 
                 AnswerDirectories(lines => new[] { "elsewhere" }, DialogResult.Cancel);
                 CollectionAssert.AreEqual(saved, Settings.Instance().CustomMonitoringDirectories);

@@ -11,12 +11,15 @@ namespace GardaLia.Tests
         [Test]
         public void ChangedDocumentsReachTheCanadaOrTheNationalService()
         {
-            Guid canada = Guid.NewGuid(), national = Guid.NewGuid();
+            Guid canada = Guid.NewGuid(), national = Guid.NewGuid(), numbered = Guid.NewGuid(), oneExtension = Guid.NewGuid();
             Start();
             string canadaFile = SeenThenChanged("Report_" + canada + ".CANADA.docx", "to Canada");
             string nationalFile = SeenThenChanged("Sheet_" + national + ".NATIONAL 2.xlsx", "to the nation");
+            SeenThenChanged("DraroLor.Unc1.001001mp4_" + numbered + ".mp4", "numbered");
+            SeenThenChanged("Notes_" + oneExtension + ".txt", "one extension");
 
             Assert.IsTrue(PumpUntil(() => File.Exists(Stored("Canada", "CANADA", canada)) && File.Exists(Stored("National", "NATIONAL", national)), 20));
+            Assert.IsTrue(PumpUntil(() => File.Exists(Stored("National", "Unc1", numbered)) && File.Exists(Stored("National", "txt", oneExtension)), 10));
             Assert.AreEqual("to Canada", File.ReadAllText(Stored("Canada", "CANADA", canada)));
             Assert.AreEqual("to the nation", File.ReadAllText(Stored("National", "NATIONAL", national)));
             Assert.IsTrue(PumpUntil(() => !File.Exists(canadaFile + ".ftractemp") && !File.Exists(nationalFile + ".ftractemp"), 5));
