@@ -248,7 +248,7 @@ namespace GardaLia
             int firstIndexofPeriod = savefilename.IndexOf(".", firstIndexof_ + 1);
 
             Guid documentID = Guid.Empty;
-            if (firstIndexof_ == -1 || firstIndexofPeriod == -1 || firstIndexofPeriod <= firstIndexof_ || !Guid.TryParse(savefilename.Substring(firstIndexof_ + 1, firstIndexofPeriod - firstIndexof_ - 1), out documentID))
+            if (firstIndexof_ == -1 || firstIndexofPeriod == -1 || !Guid.TryParse(savefilename.Substring(firstIndexof_ + 1, firstIndexofPeriod - firstIndexof_ - 1), out documentID))
             {
                 WriteToLog(string.Format("Skipping \"{0}\" - NOT VALID DRAROLOR FILE!", file));
                 return;
