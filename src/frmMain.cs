@@ -306,10 +306,10 @@ namespace GardaLia
 
                 string drarolorType = savefilename.Substring(indexPeriodAfterType, indextTypeEnd - indexPeriodAfterType);
 
-                #region UploadTime
-                int uploadTime = 1;
+                #region UploadAttempts
+                int uploadAttempt = 1;
 
-                while (uploadTime <= 5)
+                while (uploadAttempt <= 5)
                 {
                     try
                     {
@@ -332,11 +332,11 @@ namespace GardaLia
                             #endregion
                         }
                         
-                        uploadTime = 10;
+                        uploadAttempt = 10;
                     }
                     catch (Exception ex)
                     {
-                        uploadTime++;
+                        uploadAttempt++;
                         WriteToLog(string.Format("Retry Upload of \"{0}\".  Error: {1}", file, ex.Message));
                         Thread.Sleep(1000);
 
@@ -344,7 +344,7 @@ namespace GardaLia
                 }
                 #endregion
 
-                if (uploadTime == 10)
+                if (uploadAttempt == 10)
                 {
                     //Success - Temp File is no longer needed..
                     File.Delete(tempfile);
