@@ -289,22 +289,22 @@ namespace GardaLia
                 //Example:: "DraroLor.Unc1.001001mp4_f08f373f-1b99-4fe2-b095-5471b60094b2.mp4"
                 int indexPeriodAfterType = savefilename.IndexOf(".") + 1;
 
-                int indextTypeEnd = -1;
+                int indexTypeEnd = -1;
                 if (savefilename.IndexOf(".", indexPeriodAfterType) == -1)
                 {
-                    indextTypeEnd = savefilename.IndexOf(" ", indexPeriodAfterType);
-                    if (indextTypeEnd == -1) indextTypeEnd = savefilename.Length;
+                    indexTypeEnd = savefilename.IndexOf(" ", indexPeriodAfterType);
+                    if (indexTypeEnd == -1) indexTypeEnd = savefilename.Length;
                 }
                 else if (savefilename.IndexOf(" ", indexPeriodAfterType) == -1)
                 {
-                    indextTypeEnd = savefilename.IndexOf(".", indexPeriodAfterType);
+                    indexTypeEnd = savefilename.IndexOf(".", indexPeriodAfterType);
                 }
                 else
                 {
-                    indextTypeEnd = savefilename.IndexOf(".", indexPeriodAfterType) > savefilename.IndexOf(" ", indexPeriodAfterType) ? savefilename.IndexOf(" ", indexPeriodAfterType) : savefilename.IndexOf(".", indexPeriodAfterType);
+                    indexTypeEnd = savefilename.IndexOf(".", indexPeriodAfterType) > savefilename.IndexOf(" ", indexPeriodAfterType) ? savefilename.IndexOf(" ", indexPeriodAfterType) : savefilename.IndexOf(".", indexPeriodAfterType);
                 }
 
-                string drarolorType = savefilename.Substring(indexPeriodAfterType, indextTypeEnd - indexPeriodAfterType);
+                string drarolorType = savefilename.Substring(indexPeriodAfterType, indexTypeEnd - indexPeriodAfterType);
 
                 #region UploadAttempts
                 int uploadAttempt = 1;
