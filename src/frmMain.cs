@@ -315,19 +315,19 @@ namespace GardaLia
                     {
                         if (drarolorType.StartsWith("CANADA"))
                         {
-                            using (GardaLia.DocumentServices.DocumentServicesClient Client = new DocumentServicesClient("Canada"))
+                            using (DocumentServicesClient client = new DocumentServicesClient("Canada"))
                             {
-                                Client.SaveDocument(documentID, drarolorType, File.ReadAllBytes(tempfile));
-                                Client.Close();
+                                client.SaveDocument(documentID, drarolorType, File.ReadAllBytes(tempfile));
+                                client.Close();
                             }
                         }
                         else
                         {
                             #region NationalWideSave
-                            using (GardaLia.DocumentServices.DocumentServicesClient Client = new DocumentServicesClient("National"))
+                            using (DocumentServicesClient client = new DocumentServicesClient("National"))
                             {
-                                Client.SaveDocument(documentID, drarolorType, File.ReadAllBytes(tempfile));
-                                Client.Close();
+                                client.SaveDocument(documentID, drarolorType, File.ReadAllBytes(tempfile));
+                                client.Close();
                             }
                             #endregion
                         }
