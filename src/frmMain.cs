@@ -441,10 +441,10 @@ namespace GardaLia
             {
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    int waitVariable = 0;
-                    if(int.TryParse(frm.Value,out waitVariable) && waitVariable >= 0)
+                    int waitSeconds = 0;
+                    if(int.TryParse(frm.Value,out waitSeconds) && waitSeconds >= 0)
                     {
-                        Settings.Instance().WaitBeforeSaving = waitVariable;
+                        Settings.Instance().WaitBeforeSaving = waitSeconds;
                     }
                 }
             }
