@@ -65,10 +65,10 @@ namespace GardaLia
         {
             get
             {
-                List<string> F = new List<string>();
-                F.Add(Constants.TemporaryDirectory);
-                F.AddRange(CustomMonitoringDirectories);
-                return F;
+                List<string> folders = new List<string>();
+                folders.Add(Constants.TemporaryDirectory);
+                folders.AddRange(CustomMonitoringDirectories);
+                return folders;
             }
         }
     }
