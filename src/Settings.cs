@@ -51,7 +51,7 @@ namespace GardaLia
         {
             get
             {
-                return Properties.Settings.Default.CustomMonitoringDirectories.Split('|').ToArray();
+                return Properties.Settings.Default.CustomMonitoringDirectories.Split('|');
             }
             set
             {
