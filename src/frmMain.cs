@@ -90,7 +90,7 @@ namespace GardaLia
                 {
 
                     //Replace values!
-                    string finalFolder = folder.ToUpper().Replace("%APPDATA%", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).Replace("%LOCALAPPDATA%", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
+                    string finalFolder = ReplaceFolderValues(folder.ToUpper());
 
                     //Create a new watcher if it exists!
                     if (Directory.Exists(finalFolder))
@@ -109,6 +109,14 @@ namespace GardaLia
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Replace the %APPDATA% and %LOCALAPPDATA% values in a monitored folder with their paths
+        /// </summary>
+        private static string ReplaceFolderValues(string folder)
+        {
+            return folder.Replace("%APPDATA%", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).Replace("%LOCALAPPDATA%", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
         }
 
         private void frmMain_Load(object sender, EventArgs e)
@@ -201,7 +209,7 @@ namespace GardaLia
             //Compare and if changed, try to save it...
             foreach (string folder in Settings.Instance().FoldersToMonitor)
             {
-                string finalFolder = folder.Replace("%APPDATA%", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).Replace("%LOCALAPPDATA%", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
+                string finalFolder = ReplaceFolderValues(folder);
                 if (Directory.Exists(finalFolder))
                 {
                     DirectoryInfo di = new DirectoryInfo(finalFolder);
